@@ -88,12 +88,10 @@ namespace UnityEngine {
 			World.Resume(this, routine);
 		}
 
-		// Calls a message method of any access with no arguments; false where the class has none.
-		internal bool Call(string method) {
+		// Calls a message method of any access with no arguments, where the class has one.
+		internal void Call(string method) {
 			MethodInfo info = GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null);
-			if (info == null) return false;
-			info.Invoke(info.IsStatic ? null : this, null);
-			return true;
+			if (info != null) info.Invoke(info.IsStatic ? null : this, null);
 		}
 	}
 
