@@ -11,7 +11,9 @@ public class ClockRepairScript : MonoBehaviour {
 	void Start () {
 		// screwCount is shared through GameManager and counts screws from 1 to 4. It is reset
 		// here, again when the fourth screw comes out, and again before tightening starts.
+		// isScrewTightning is cleared too, so a later round takes the screws out first.
 		GameManager.Instance.screwCount = 0;
+		GameManager.Instance.isScrewTightning = false;
 		// Drag is added only when the screwdriver arrives, so the player cannot grab it while it
 		// is still sliding in.
 		iTween.MoveTo(GameObject.Find("tool8"),iTween.Hash("x",2.74221f,"y",-1.552467f,"EaseType",iTween.EaseType.easeInBack,"islocal",true,"delay",0.1f,"oncomplete","addDragInTool8","oncompletetarget",gameObject)); 

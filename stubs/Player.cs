@@ -31,7 +31,9 @@ public static class Player {
 		if (word.Length == 0 || word[0].StartsWith("#")) return;
 		switch (word[0]) {
 			case "load":
+				// The second frame starts the new level's scripts before the next command can press.
 				Application.LoadLevel(int.Parse(word[1]));
+				Frame();
 				Frame();
 				return;
 			case "down":

@@ -33,4 +33,15 @@ public class ClockRepairTests {
 		Assert.Contains("upperGlass at (-1.992, -0.428) scale (1, 1) angle 0 alpha 1 button off", game.Lines);
 		Assert.Contains("needle1 at (-1.5, 0.5) scale (1, 1) angle 0 alpha 1 button off", game.Lines);
 	}
+
+	[Fact]
+	public void ASecondRoundStartsTheWiresAndTheClockAfresh() {
+		string commands = "load 4\n";
+		foreach (string colour in Level4Tests.colours) commands += Game.Drag(colour + "1Rect", colour + "2Rect");
+		Game game = new Game(commands + "wait 3\nload 4\ndown 0 0\nup\nwait 3\n"
+			+ "load 6\nwait 1.5\n" + FourScrews("5.5") + "load 6\nwait 1.5\n" + Game.Drag("tool8", "clockInnerBoard") + "wait 5.5\nshow screw1\n");
+		// The first round's end and the two `load 6`; the second round's bare release adds none.
+		Assert.Equal(3, game.Count("level 6"));
+		Assert.Contains("screw1 at (-4.358, -6) scale (1, 1) angle -360 alpha 1", game.Lines);
+	}
 }

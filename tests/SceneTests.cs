@@ -75,7 +75,7 @@ public class Level3Tests {
 
 public class Level4Tests {
 
-	static readonly string[] colours = { "black", "blue", "green", "red", "yellow" };
+	internal static readonly string[] colours = { "black", "blue", "green", "red", "yellow" };
 
 	[Fact]
 	public void FiveJoinedWiresSendTheDialogAwayAndLoadTheClock() {
