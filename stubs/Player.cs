@@ -31,9 +31,7 @@ public static class Player {
 		if (word.Length == 0 || word[0].StartsWith("#")) return;
 		switch (word[0]) {
 			case "load":
-				// The second frame starts the new level's scripts before the next command can press.
 				Application.LoadLevel(int.Parse(word[1]));
-				Frame();
 				Frame();
 				return;
 			case "down":
@@ -92,10 +90,12 @@ public static class Player {
 			+ (go.GetComponent<Drag>() != null ? " drag" : "") + (button != null && !button.enabled ? " button off" : ""));
 	}
 
-	// One frame: pointer messages, Start, Update (tweens step there), coroutines due, then what was
+	// One frame: Start for what the last frame loaded or added (as in Unity, before input), pointer
+	// messages, Start for what they added, Update (tweens step there), coroutines due, then what was
 	// destroyed goes and a level asked for is loaded.
 	static void Frame() {
 		World.time += World.deltaTime;
+		StartScripts();
 		if (pressing) {
 			pressed = null;
 			foreach (GameObject go in World.objects) {
@@ -109,18 +109,22 @@ public static class Player {
 			pressed.Send("OnMouseDrag", true);
 		}
 		pressing = releasing = false;
-		foreach (MonoBehaviour script in Scripts()) {
-			if (!script.started && script.enabled) {
-				script.started = true;
-				script.Call("Start");
-			}
-		}
+		StartScripts();
 		foreach (MonoBehaviour script in Scripts()) {
 			if (script.started && script.enabled && script.alive) script.Call("Update");
 		}
 		World.RunDueCoroutines();
 		World.DestroyDoomed();
 		if (World.pendingLevel >= 0) Load();
+	}
+
+	static void StartScripts() {
+		foreach (MonoBehaviour script in Scripts()) {
+			if (!script.started && script.enabled) {
+				script.started = true;
+				script.Call("Start");
+			}
+		}
 	}
 
 	static List<MonoBehaviour> Scripts() {
