@@ -84,13 +84,13 @@ public class ClockRepairScript : MonoBehaviour {
 	void tool8Action2(){
 		GameObject.Find("boltSound").audio.Play ();
 		if(GameManager.Instance.screwCount==1){
-			iTween.RotateBy(GameObject.Find("screw1"),iTween.Hash("z",-360f,"time",0.8f,"EaseType",iTween.EaseType.linear,"looptype",iTween.LoopType.none,"islocal",true,"delay",0.0f));
+			iTween.RotateBy(GameObject.Find("screw1"),iTween.Hash("z",-1f,"time",0.8f,"EaseType",iTween.EaseType.linear,"looptype",iTween.LoopType.none,"islocal",true,"delay",0.0f));
 		}else if(GameManager.Instance.screwCount==2){
-			iTween.RotateBy(GameObject.Find("screw2"),iTween.Hash("z",-360f,"time",0.8f,"EaseType",iTween.EaseType.linear,"looptype",iTween.LoopType.none,"islocal",true,"delay",0.0f));
+			iTween.RotateBy(GameObject.Find("screw2"),iTween.Hash("z",-1f,"time",0.8f,"EaseType",iTween.EaseType.linear,"looptype",iTween.LoopType.none,"islocal",true,"delay",0.0f));
 		}else if(GameManager.Instance.screwCount==3){
-			iTween.RotateBy(GameObject.Find("screw3"),iTween.Hash("z",-360f,"time",0.8f,"EaseType",iTween.EaseType.linear,"looptype",iTween.LoopType.none,"islocal",true,"delay",0.0f));
+			iTween.RotateBy(GameObject.Find("screw3"),iTween.Hash("z",-1f,"time",0.8f,"EaseType",iTween.EaseType.linear,"looptype",iTween.LoopType.none,"islocal",true,"delay",0.0f));
 		}else if(GameManager.Instance.screwCount==4){
-			iTween.RotateBy(GameObject.Find("screw4"),iTween.Hash("z",-360f,"time",0.8f,"EaseType",iTween.EaseType.linear,"looptype",iTween.LoopType.none,"islocal",true,"delay",0.0f));
+			iTween.RotateBy(GameObject.Find("screw4"),iTween.Hash("z",-1f,"time",0.8f,"EaseType",iTween.EaseType.linear,"looptype",iTween.LoopType.none,"islocal",true,"delay",0.0f));
 		}
 		// The coroutine waits 1.0 s, which is longer than the 0.8 s turn, so the bolt sound stops
 		// after the screw stops turning.
@@ -325,13 +325,13 @@ public class ClockRepairScript : MonoBehaviour {
 	void tool8Action7(){
 		GameObject.Find("boltSound").audio.Play ();
 		if(GameManager.Instance.screwCount==1){
-			iTween.RotateBy(GameObject.Find("screw1"),iTween.Hash("z",360f,"time",0.8f,"EaseType",iTween.EaseType.linear,"looptype",iTween.LoopType.none,"islocal",true,"delay",0.0f));
+			iTween.RotateBy(GameObject.Find("screw1"),iTween.Hash("z",1f,"time",0.8f,"EaseType",iTween.EaseType.linear,"looptype",iTween.LoopType.none,"islocal",true,"delay",0.0f));
 		}else if(GameManager.Instance.screwCount==2){
-			iTween.RotateBy(GameObject.Find("screw2"),iTween.Hash("z",360f,"time",0.8f,"EaseType",iTween.EaseType.linear,"looptype",iTween.LoopType.none,"islocal",true,"delay",0.0f));
+			iTween.RotateBy(GameObject.Find("screw2"),iTween.Hash("z",1f,"time",0.8f,"EaseType",iTween.EaseType.linear,"looptype",iTween.LoopType.none,"islocal",true,"delay",0.0f));
 		}else if(GameManager.Instance.screwCount==3){
-			iTween.RotateBy(GameObject.Find("screw3"),iTween.Hash("z",360f,"time",0.8f,"EaseType",iTween.EaseType.linear,"looptype",iTween.LoopType.none,"islocal",true,"delay",0.0f));
+			iTween.RotateBy(GameObject.Find("screw3"),iTween.Hash("z",1f,"time",0.8f,"EaseType",iTween.EaseType.linear,"looptype",iTween.LoopType.none,"islocal",true,"delay",0.0f));
 		}else if(GameManager.Instance.screwCount==4){
-			iTween.RotateBy(GameObject.Find("screw4"),iTween.Hash("z",360f,"time",0.8f,"EaseType",iTween.EaseType.linear,"looptype",iTween.LoopType.none,"islocal",true,"delay",0.0f));
+			iTween.RotateBy(GameObject.Find("screw4"),iTween.Hash("z",1f,"time",0.8f,"EaseType",iTween.EaseType.linear,"looptype",iTween.LoopType.none,"islocal",true,"delay",0.0f));
 		}
 		StartCoroutine(tool8Action9());
 	}
@@ -350,7 +350,7 @@ public class ClockRepairScript : MonoBehaviour {
 	void tool8Action10(){
 		if(GameManager.Instance.screwCount==4){
 			iTween.MoveTo(GameObject.Find("tool8"),iTween.Hash("x",6.224198f,"y",-1.529709f,"EaseType",iTween.EaseType.easeInBack,"islocal",true,"delay",0.1f)); 
-			iTween.RotateBy(GameObject.Find("needle2Repair"),iTween.Hash("z",-360f,"speed",6.0f,"EaseType",iTween.EaseType.linear,"looptype",iTween.LoopType.loop,"islocal",true,"delay",0.0f));
+			iTween.RotateBy(GameObject.Find("needle2Repair"),iTween.Hash("z",-1f,"speed",6.0f,"EaseType",iTween.EaseType.linear,"looptype",iTween.LoopType.loop,"islocal",true,"delay",0.0f));
 			GameObject.Find("clockSound").audio.Play ();
 			GameObject.Find("actionCompleteParticle1").particleSystem.Play ();
 			GameObject.Find("taskCompleteSound").audio.Play ();

@@ -9,9 +9,9 @@ public class Main_Manue : MonoBehaviour {
 		iTween.ScaleTo (GameObject.Find ("name1"), iTween.Hash ("x",1.0f,"y",1.0f,"time",3.0f,"delay",1.0f,"easetype",iTween.EaseType.linear,"oncomplete","NameFunctionnot","oncompletetarget",gameObject));
 		// Only this rotation's completion triggers NameFunction; the other three tweens call
 		// NameFunctionnot. It ends at 3 seconds, a second before the 4-second scale finishes.
-		iTween.RotateTo (GameObject.Find ("name1"), iTween.Hash ("z", 1440.0f, "time", 2.0f, "delay", 1.0f, "easetype", iTween.EaseType.linear,"oncomplete","NameFunction","oncompletetarget",gameObject));
+		iTween.RotateBy (GameObject.Find ("name1"), iTween.Hash ("z", 4.0f, "time", 2.0f, "delay", 1.0f, "easetype", iTween.EaseType.linear,"oncomplete","NameFunction","oncompletetarget",gameObject));
 		iTween.ScaleTo (GameObject.Find ("name2"), iTween.Hash ("x",1.0f,"y",1.0f,"time",3.0f,"delay",1.0f,"easetype",iTween.EaseType.linear,"oncomplete","NameFunctionnot","oncompletetarget",gameObject));
-		iTween.RotateTo (GameObject.Find ("name2"), iTween.Hash ("z", 1440.0f, "time", 2.0f, "delay", 1.0f, "easetype", iTween.EaseType.linear,"oncomplete","NameFunctionnot","oncompletetarget",gameObject));
+		iTween.RotateBy (GameObject.Find ("name2"), iTween.Hash ("z", 4.0f, "time", 2.0f, "delay", 1.0f, "easetype", iTween.EaseType.linear,"oncomplete","NameFunctionnot","oncompletetarget",gameObject));
 		
 		StartCoroutine (eyes_Animation ());
 

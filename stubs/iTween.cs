@@ -90,7 +90,10 @@ public class iTween : MonoBehaviour {
 		string whole = kind == "move" ? "position" : "scale";
 		if (kind != "rotate" && args.ContainsKey(whole)) to = (Vector3)args[whole];
 		if (kind != "rotate") to = new Vector3(Number("x", to.x, args), Number("y", to.y, args), to.z);
-		if (args.ContainsKey("z")) to.z = (by ? from.z : 0f) + Number("z", 0f, args);
+		// RotateBy counts whole turns; RotateTo goes the short way, taking at most one turn off a target
+		// more than half a turn away.
+		if (args.ContainsKey("z")) to.z = by ? from.z + 360f * Number("z", 0f, args) : Number("z", 0f, args);
+		if (kind == "rotate" && !by && Math.Abs(to.z - from.z) > 180f) to.z -= Math.Sign(to.z - from.z) * 360f;
 		float speed = Number("speed", 0f, args);
 		if (speed > 0f) time = (to - from).magnitude / speed;
 	}

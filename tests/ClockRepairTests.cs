@@ -15,10 +15,12 @@ public class ClockRepairTests {
 			+ "down tool9\nmove clockInnerBoard\nwait 6.1\nup\nshow dust3\nwait 3\n"
 			+ Game.Drag("needle1Repair", "clockInnerBoard") + "wait 2\n" + Game.Drag("needle2Repair", "clockInnerBoard") + "wait 2\n"
 			+ Game.Drag("needle3Repair", "clockInnerBoard") + "wait 2\n" + Game.Drag("upperGlass2", "clockInnerBoard") + "wait 3\n"
-			+ "show screw1\nshow upperGlass2\n" + FourScrews("5.5") + "wait 3\n");
+			+ "show screw1\nshow upperGlass2\n" + FourScrews("5.5") + "show screw4\nwait 3\n");
 		Assert.Contains("screw4 at (-2.082, -6) scale (1, 1) angle -360 alpha 1", game.Lines);
 		Assert.Equal(0f, game.Alpha("dust3"));
 		Assert.Contains("screw1 at (-4.358, -0.595) scale (1, 1) angle -360 alpha 1", game.Lines);
+		// One turn out and one turn back in, each by RotateBy in whole turns.
+		Assert.Contains("screw4 at (-2.082, -2.859) scale (1, 1) angle 0 alpha 1", game.Lines);
 		Assert.Contains("upperGlass2 at (-1.992, -0.428) scale (1, 1) angle 0 alpha 1", game.Lines);
 		Assert.Equal(8, game.Count("sound boltSound stopped"));
 		Assert.Equal(4, game.Count("sound placingSound"));

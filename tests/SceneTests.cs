@@ -108,7 +108,7 @@ public class EffectTests {
 			+ "wait 0.7\nshow backBTN\nshow nextBTN\nshow GermsParticals\nwait 2\nshow text\n");
 		Assert.NotEqual(game.Lines[1], game.Lines[2]);
 		for (int i = 5; i <= 7; i++) Assert.NotEqual(game.Lines[i], game.Lines[i + 3]);
-		Assert.Contains("text at (0, 1.93) scale (1, 1) angle 360 alpha 1", game.Lines);
+		Assert.Contains("text at (0, 1.93) scale (1, 1) angle 20 alpha 1", game.Lines);
 		Assert.Null(game.Component("text", "SlideEffect"));
 	}
 }
