@@ -234,9 +234,7 @@ public class Drag : MonoBehaviour {
 	
 	void OnMouseDrag() {
 
-		float x1=Input.mousePosition.x;
-
-		Vector3 objectPos = new Vector3(x1, Input.mousePosition.y,screenPoint.z);
+		Vector3 objectPos = new Vector3(Input.mousePosition.x, Input.mousePosition.y,screenPoint.z);
 
 		
 
