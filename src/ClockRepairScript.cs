@@ -354,7 +354,7 @@ public class ClockRepairScript : MonoBehaviour {
 			GameObject.Find("clockSound").audio.Play ();
 			GameObject.Find("actionCompleteParticle1").particleSystem.Play ();
 			GameObject.Find("taskCompleteSound").audio.Play ();
-			// The coroutine waits 3.4 s so the clock animation and sounds can play before the menu
+			// The coroutine waits 3.4 s so the clock animation and sounds can play before level 1
 			// loads.
 			StartCoroutine (changeScene ());
 		}else{
